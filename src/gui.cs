@@ -918,9 +918,8 @@ namespace FileReplace
          // File/Directory filter
          //
          _Matching.FileFilter=this.iFileFilter.Text;
-         // With ||, FilterDirectories is assigned only when FilterFiles is false, so a true
-         // FilterFiles leaves it at its default.
-         if((_Matching.FilterFiles=this.iFilterFiles.Checked) || (_Matching.FilterDirectories=this.iFilterDirectories.Checked))
+         // The non-short-circuit | assigns both flags, whichever of them is true.
+         if((_Matching.FilterFiles=this.iFilterFiles.Checked) | (_Matching.FilterDirectories=this.iFilterDirectories.Checked))
            {
            if(iCreated.Checked)
              {
@@ -951,7 +950,7 @@ namespace FileReplace
                _Matching.ToTime=iToTime.Value;
                }
              }
-           if(_Matching.FilterFrom<_Matching.FilterTo)
+           if(_Matching.FilterFrom>_Matching.FilterTo)
              {
              if(!_Loading || !Program.Args.Contains("/Q"))
                {
@@ -1098,15 +1097,15 @@ namespace FileReplace
                  Item.SubItems.Add("?");
                  }
                // Example: Position 50, 30 preview chars and a 5-character query give startpos 20.
-               // endpos is a length, not an index: 5 + 30 = 35, so the window covers characters 20
-               // to 54.
+               // endpos is a length, not an index: 30 + 5 + 30 = 65, so the window covers characters
+               // 20 to 84.
                Int32 startpos=MatchString.Position-(Int32)iPreviewChars.Value;
                if(startpos<0)
                  {
                  startpos=0;
                  }
                // MatchString.Query is an index into _Matching.Querys, not the text itself.
-               Int32 endpos=_Matching.Querys[MatchString.Query].Length+(Int32)iPreviewChars.Value;
+               Int32 endpos=MatchString.Position-startpos+_Matching.Querys[MatchString.Query].Length+(Int32)iPreviewChars.Value;
                // Clamps the length so that Substring stays inside the line. For example, a
                // 40-character line with startpos 20 gives a length of 20.
                if(startpos+endpos>MatchLine.String.Length)
@@ -1185,10 +1184,10 @@ namespace FileReplace
          {
          if(!this.iPreview.Checked)
            {
-           // Without preview, Replace runs the search first. A null status dialog then means the
-           // search failed, found nothing, or ran in performance mode.
+           // Without preview, Replace runs the search first. _Working cleared then means the
+           // search failed, found nothing, or the folder choice was cancelled.
            bSearch_Click(null,null);
-           if(_StatusDialog==null)
+           if(!_Working)
              {
              return;
              }
@@ -1641,9 +1640,8 @@ namespace FileReplace
        try{DateTime.TryParse(_Parameter["ToTime"],out D);}catch{}
        iToTime.Value=D;
 
-       // The || short-circuits, so when SizeFiles is "1" the SizeDirectories assignment does not
-       // run and that checkbox keeps its prior state.
-       if((iSizeFiles.Checked=(_Parameter["SizeFiles"]=="1")) || (iSizeDirectories.Checked=(_Parameter["SizeDirectories"]=="1")))
+       // The non-short-circuit | sets both checkboxes, whichever of them is on.
+       if((iSizeFiles.Checked=(_Parameter["SizeFiles"]=="1")) | (iSizeDirectories.Checked=(_Parameter["SizeDirectories"]=="1")))
          {
          if(iUseSizeFrom.Checked=(_Parameter["UseSizeFrom"]=="1"))
            {
