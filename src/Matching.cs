@@ -485,7 +485,7 @@ namespace FileReplace
              }
            if(Count>0)
              {
-             // Windows keeps a read-only file as it is, whoever asks
+             // A read-only file is not written, as on Windows, even where the user may write it
              if((File.GetAttributes(MatchFile.FileName)&FileAttributes.ReadOnly)!=0)
                {
                throw new UnauthorizedAccessException("Die Datei ist schreibgeschützt.");
