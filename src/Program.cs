@@ -54,11 +54,11 @@ namespace FileReplace
         static void  Console_CancelKeyPress(object sender, ConsoleCancelEventArgs e)
         {
          
-             // Only the first Ctrl+C sets the flag. Later presses change nothing.
+             // Only the first Ctrl+C cancels the run. A later press ends the process.
              if (!ShellWorker._Matching.Canceled)
             {
                 ShellWorker._Matching.Canceled = true;
-              
+                e.Cancel = true;
                 
             }
 
