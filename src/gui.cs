@@ -1217,6 +1217,8 @@ namespace FileReplace
              _StatusDialog.Show();
              }
            }
+         // The replacement as it stands now, also when it was changed after the preview.
+         _Matching.Replacer=iReplacement.Text;
          if(!_Matching.Replace())
            {
            // A failure that is not a cancel still falls through, to the log and the completion

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Xunit;
 using static FileReplace.Tests.Support;
 
@@ -28,6 +29,26 @@ namespace FileReplace.Tests
                 Assert.EndsWith("Der Vorgang wurde abgeschlossen, es wurde(n) 1 Vorkommen ersetzt.\n", replace.Item2);
                 Assert.Equal("baz one\nbar two\n", dir.Read("a.txt"));
                 Assert.Equal("x foo", dir.Read("sub/b.txt"));
+            }
+        }
+
+        [Fact]
+        public void TheFirstCtrlCCancelsTheRunAndALaterOneEndsTheProcess()
+        {
+            MethodInfo handler = typeof(ShellWorker).Assembly.GetType("FileReplace.Program").GetMethod("Console_CancelKeyPress", BindingFlags.NonPublic | BindingFlags.Static);
+            Func<ConsoleCancelEventArgs> press = () => (ConsoleCancelEventArgs)Activator.CreateInstance(typeof(ConsoleCancelEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { ConsoleSpecialKey.ControlC }, null);
+            ConsoleCancelEventArgs first = press(), second = press();
+            try
+            {
+                handler.Invoke(null, new object[] { null, first });
+                Assert.True(ShellWorker._Matching.Canceled);
+                Assert.True(first.Cancel);
+                handler.Invoke(null, new object[] { null, second });
+                Assert.False(second.Cancel);
+            }
+            finally
+            {
+                ShellWorker._Matching.Canceled = false;
             }
         }
 

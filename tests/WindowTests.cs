@@ -63,8 +63,10 @@ namespace FileReplace.Tests
             using (GUI gui = Prepared(dir, "foo"))
             {
                 dir.Write("a.txt", "foo foo foo foo\n");
-                Get<TextBox>(gui, "iReplacement").Text = "bar";
+                Get<TextBox>(gui, "iReplacement").Text = "baz";
                 Call(gui, "bSearch_Click", null, None);
+                // The replacement changed after the preview is the one written
+                Get<TextBox>(gui, "iReplacement").Text = "bar";
                 ListView preview = Get<ListView>(gui, "lPreview");
                 Assert.NotEqual(IntPtr.Zero, preview.Handle);
                 preview.Items[0].Selected = preview.Items[1].Selected = true;
