@@ -17,7 +17,7 @@ namespace FileReplace
         public Button bCancel;
         private Label lCurrent;
 
-        private bool _Candeled;
+        private bool _Canceled;
         private bool _CloseWin;
 
         protected override void Dispose(bool disposing)
@@ -110,7 +110,7 @@ namespace FileReplace
             }
         }
 
-        public bool Canceled { get { return _Candeled; } }
+        public bool Canceled { get { return _Canceled; } }
 
         /// <summary>
         /// Setting it true also disables Cancel, so a finishing operation can no longer be
@@ -152,7 +152,7 @@ namespace FileReplace
         {
             // Disabled first, so a second click or the close prompt cannot raise OnCanceled twice.
             bCancel.Enabled = false;
-            _Candeled = true;
+            _Canceled = true;
             OnCanceledEvent();
         }
 

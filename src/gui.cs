@@ -380,7 +380,7 @@ namespace FileReplace
          }
        }
 
-     private void iSpecials_CheckedChanged(object sender,EventArgs e)
+     private void iLines_CheckedChanged(object sender,EventArgs e)
        {
        NewSearch();
        }
@@ -495,7 +495,7 @@ namespace FileReplace
        NewSearch();
        }
 
-     private void iActiveExt_TextChanged(object sender,EventArgs e)
+     private void iExt_TextChanged(object sender,EventArgs e)
        {
        NewSearch();
        }
@@ -510,12 +510,12 @@ namespace FileReplace
        NewSearch();
        }
 
-     private void checkBox1_CheckedChanged(object sender,EventArgs e)
+     private void iFilterFiles_CheckedChanged(object sender,EventArgs e)
        {
        NewSearch();
        }
 
-     private void checkBox2_CheckedChanged(object sender,EventArgs e)
+     private void iFilterDirectories_CheckedChanged(object sender,EventArgs e)
        {
        NewSearch();
        }
@@ -2609,7 +2609,7 @@ namespace FileReplace
        this.iLines.TabIndex = 23;
        this.iLines.Text = "Text zeilenweise verarbeiten";
        this.iLines.UseVisualStyleBackColor = true;
-       this.iLines.CheckedChanged += new System.EventHandler(this.iSpecials_CheckedChanged);
+       this.iLines.CheckedChanged += new System.EventHandler(this.iLines_CheckedChanged);
        // 
        // bDel
        // 
@@ -3063,7 +3063,7 @@ namespace FileReplace
        this.iExt.ScrollBars = System.Windows.Forms.ScrollBars.Both;
        this.iExt.Size = new System.Drawing.Size(330, 74);
        this.iExt.TabIndex = 3;
-       this.iExt.TextChanged += new System.EventHandler(this.iActiveExt_TextChanged);
+       this.iExt.TextChanged += new System.EventHandler(this.iExt_TextChanged);
        // 
        // label6
        // 
@@ -3211,7 +3211,7 @@ namespace FileReplace
        this.iFilterDirectories.TabIndex = 1;
        this.iFilterDirectories.Text = "Auf Verzeichnisse anwenden";
        this.iFilterDirectories.UseVisualStyleBackColor = true;
-       this.iFilterDirectories.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+       this.iFilterDirectories.CheckedChanged += new System.EventHandler(this.iFilterDirectories_CheckedChanged);
        // 
        // iFilterFiles
        // 
@@ -3222,7 +3222,7 @@ namespace FileReplace
        this.iFilterFiles.TabIndex = 0;
        this.iFilterFiles.Text = "Auf Dateien anwenden";
        this.iFilterFiles.UseVisualStyleBackColor = true;
-       this.iFilterFiles.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+       this.iFilterFiles.CheckedChanged += new System.EventHandler(this.iFilterFiles_CheckedChanged);
        // 
        // tSize
        // 
