@@ -773,7 +773,7 @@ namespace FileReplace
              FileAttributes A=T[0];
              for(Int32 i=1;i<T.Count;i++)
                {
-               A=A |= T[i];
+               A|=T[i];
                }
              _Matching.FileAttr=A;
              }
@@ -1069,7 +1069,7 @@ namespace FileReplace
              _StatusDialog.Current=MatchFile.FileName;
              // Percentage of files processed. For example, mi = 25 of 200 matches gives 25 / 2 =
              // 12.5, which rounds to 12. Decimal avoids integer division to 0.
-             _StatusDialog.Progress.Value=(Int32)Math.Round((Decimal)mi/((Decimal)_Matching.Matches.Count/(Decimal)100));
+             _StatusDialog.Progress.Value=(Int32)Math.Round(mi/((Decimal)_Matching.Matches.Count/100));
              Application.DoEvents();
              }
            foreach(MatchLine MatchLine in MatchFile.Lines)
@@ -1300,7 +1300,7 @@ namespace FileReplace
            {
            // Same percentage formula as the preview loop. For example, entry 3 of 12 gives 3 /
            // 0.12 = 25.
-           _StatusDialog.Progress.Value=(Int32)Math.Round(i/((Decimal)_Matching.Log.Count/(Decimal)100));
+           _StatusDialog.Progress.Value=(Int32)Math.Round(i/((Decimal)_Matching.Log.Count/100));
            Application.DoEvents();
            }
          ListViewItem Item=new ListViewItem();
